@@ -1,8 +1,20 @@
 using System;
+using System.Windows.Forms;
 using USBHandleKeyBoard_14;
 
 namespace USBHandleKeyBoard
 {
+    internal static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new MainForm());
+        }
+    }
+
     /// <summary>
     /// 脚踏开关usb回调函数
     /// </summary>

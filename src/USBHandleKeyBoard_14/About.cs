@@ -130,7 +130,7 @@ namespace USBHandleKeyBoard_14
 			}
 			downWebClient.DownloadProgressChanged += webClient_DownloadProgressChanged;
 			downWebClient.DownloadFileCompleted += webClient_DownloadFileCompleted;
-			downWebClient.DownloadFileAsync(new Uri("http://www.vendor.example/web_page/soft/uploadFile/FootSwitch/" + filename), target);
+			downWebClient.DownloadFileAsync(new Uri(Properties.Settings.Default.UpdateUrl + filename), target);
 		}
 
 		private void webClient_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)

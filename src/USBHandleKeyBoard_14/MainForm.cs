@@ -121,9 +121,9 @@ namespace USBHandleKeyBoard_14
         /// <returns>枚举值 成功 失败 Busy(已经打开了) </returns> 
         public bool OpenDevice()
         {
-            p = EvleNoUSB.OpenUSBDevice(pid, vid);
+            p = EvleNoUSB.OpenUSBDeviceEx((ushort)pid, (ushort)vid, 0);
 
-            // OpenUSBDevice returns -1 as the handle when no matching device is found; any other
+            // OpenUSBDeviceEx returns -1 as the handle when no matching device is found; any other
             // value is kept in p as the open device.
             if (p.ToInt32() != (Int32)(-1))//成功找到HID设备
             {
@@ -138,7 +138,7 @@ namespace USBHandleKeyBoard_14
                 plkeyandsys.Enabled = true;
                 gbkeyset.Enabled = true;
                 tabControl1.Enabled = true;
-                if (!Settings.Default.Language)
+                if (Settings.Default.Language != 2)
                     lbldevicestate.Text = "找到设备";
                 else
                     lbldevicestate.Text = "Find Device";
@@ -147,7 +147,7 @@ namespace USBHandleKeyBoard_14
             }
             else//没找到，请重新连接设备
             {
-                if (!Settings.Default.Language)
+                if (Settings.Default.Language != 2)
                     lbldevicestate.Text = "未找到设备";
                 else
                     lbldevicestate.Text = "No Find Device";
@@ -1095,7 +1095,7 @@ namespace USBHandleKeyBoard_14
             groupBox1.Hide();
             // Resources are applied before anything else reads control texts, so the placeholder
             // captured below is in the saved language.
-            if (Settings.Default.Language)
+            if (Settings.Default.Language == 2)
             {
                 SetLanguage.SetLang("en-US", this, typeof(MainForm));
             }
@@ -1138,7 +1138,7 @@ namespace USBHandleKeyBoard_14
                 {
                     lblVersion.Text = DeviceZALDEREN.DeviceVs.Replace("\0", "");
                     iserror = true;
-                    if (!Settings.Default.Language)
+                    if (Settings.Default.Language != 2)
                         MessageBox.Show("设备遇到问题，请拔出设备后初始设备键值,才能正常使用。");
                     else
                         MessageBox.Show("The device has encountered a problem, unplug the device after the original equipment key to normal use.");
@@ -1150,13 +1150,13 @@ namespace USBHandleKeyBoard_14
 
                 if (iserror)
                 {
-                    if (Settings.Default.Language)
+                    if (Settings.Default.Language == 2)
                     {
                         label28.Text = "";
                     }
                     else
                     {
-                        if (!Settings.Default.Language)
+                        if (Settings.Default.Language != 2)
                         {
                             label28.Text = "设备遇到问题，请拔出设备后初始设备键值,才能正常使用。";
                         }
@@ -1431,13 +1431,13 @@ namespace USBHandleKeyBoard_14
             DeviceZALDEREN.ReadKey();
             if (iserror)
             {
-                if (Settings.Default.Language)
+                if (Settings.Default.Language == 2)
                 {
                     label28.Text = "";
                 }
                 else
                 {
-                    if (!Settings.Default.Language)
+                    if (Settings.Default.Language != 2)
                     {
                         label28.Text = "设备遇到问题，请拔出设备后初始设备键值,才能正常使用。";
                     }
@@ -2254,7 +2254,7 @@ namespace USBHandleKeyBoard_14
                 // bl reflects the last write attempted; an empty keylist also leaves it false.
                 if (bl)
                 {
-                    if (Settings.Default.Language)
+                    if (Settings.Default.Language == 2)
                     {
                         MessageBox.Show("Successfully set!");
                     }
@@ -2265,7 +2265,7 @@ namespace USBHandleKeyBoard_14
                 }
                 else
                 {
-                    if (Settings.Default.Language)
+                    if (Settings.Default.Language == 2)
                     {
                         MessageBox.Show("Set to fail！");
                     }
@@ -2597,13 +2597,13 @@ namespace USBHandleKeyBoard_14
                         DeviceZALDEREN.ReadKey();
                         if (iserror)
                         {
-                            if (Settings.Default.Language)
+                            if (Settings.Default.Language == 2)
                             {
                                 label28.Text = "";
                             }
                             else
                             {
-                                if (!Settings.Default.Language)
+                                if (Settings.Default.Language != 2)
                                     label28.Text = "设备遇到问题，请拔出设备后初始设备键值,才能正常使用。";
                                 else
                                     label28.Text = "The device has encountered a problem, unplug the device after the original equipment key to normal use.";
@@ -2642,13 +2642,13 @@ namespace USBHandleKeyBoard_14
                         if (count == 0)
                         {
                             count = 1;
-                            if (Settings.Default.Language)
+                            if (Settings.Default.Language == 2)
                             {
                                 label28.Text = "";
                             }
                             else
                             {
-                                if (!Settings.Default.Language)
+                                if (Settings.Default.Language != 2)
                                     label28.Text = "已经拔出设备，请再次插入设备后点击初始化。";
                                 else
                                     label28.Text = "Unplug the device, and again into the device and click initialize.";
@@ -3050,25 +3050,25 @@ namespace USBHandleKeyBoard_14
             switch (strs)
             {
                 case "找到设备":
-                    if (Settings.Default.Language)
+                    if (Settings.Default.Language == 2)
                     {
                         str = "Find Device";
                     }
                     break;
                 case "未找到设备":
-                    if (Settings.Default.Language)
+                    if (Settings.Default.Language == 2)
                     {
                         str = "No Find Device";
                     }
                     break;
                 case "Find Device":
-                    if (!Settings.Default.Language)
+                    if (Settings.Default.Language != 2)
                     {
                         str = "找到设备";
                     }
                     break;
                 case "No Find Device":
-                    if (!Settings.Default.Language)
+                    if (Settings.Default.Language != 2)
                     {
                         str = "未找到设备";
                     }
@@ -3086,7 +3086,7 @@ namespace USBHandleKeyBoard_14
             string version = lblVersion.Text;
             string sys = lblsys.Text;
             SetLanguage.SetLang("zh-CHS", this, typeof(MainForm));
-            Settings.Default.Language = false;
+            Settings.Default.Language = 1;
             Settings.Default.Save();
             ChangLanguage(ref str1);
             lbldevicestate.Text = str1;
@@ -3102,7 +3102,7 @@ namespace USBHandleKeyBoard_14
             string version = lblVersion.Text;
             string sys = lblsys.Text;
             SetLanguage.SetLang("en-US", this, typeof(MainForm));
-            Settings.Default.Language = true;
+            Settings.Default.Language = 2;
             Settings.Default.Save();
             ChangLanguage(ref str1);
             lbldevicestate.Text = str1;
@@ -3150,7 +3150,7 @@ namespace USBHandleKeyBoard_14
             int count = DeviceZALDEREN.count;
             if (count == -1)
             {
-                if (Settings.Default.Language)
+                if (Settings.Default.Language == 2)
                     MessageBox.Show("No equipment or equipment have problems,\n please unplug the device after the initial equipment key,\n to normal use.");
                 else
                     MessageBox.Show("没有设备或设备遇到问题，\n请拔出设备后初始设备键值,\n才能正常使用。");
@@ -3207,6 +3207,7 @@ namespace USBHandleKeyBoard_14
                         // The error flag is cleared before the re-read, so a clean read after the
                         // reset hides the warning.
                         iserror = false;
+                        ArryKeyModel.keylist.Clear();
                         DeviceZALDEREN.ReadVs();
                         DeviceZALDEREN.ReadKey();
                         this.DataBindControl();
@@ -3214,7 +3215,7 @@ namespace USBHandleKeyBoard_14
                         {
                             label28.Visible = false;
                         }
-                        if (Settings.Default.Language)
+                        if (Settings.Default.Language == 2)
                         {
                             MessageBox.Show("Initialization is successful!");
                         }
@@ -3225,7 +3226,7 @@ namespace USBHandleKeyBoard_14
                     }
                     else
                     {
-                        if (Settings.Default.Language)
+                        if (Settings.Default.Language == 2)
                         {
                             MessageBox.Show("Failed to initialize！");
                         }

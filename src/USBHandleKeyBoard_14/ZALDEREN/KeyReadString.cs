@@ -1,5 +1,6 @@
 using System;
 using USBHandleKeyBoard_14.Model;
+using NewForm = USBHandleKeyBoard_14.MainForm;
 
 namespace USBHandleKeyBoard_14.ZALDEREN
 {
