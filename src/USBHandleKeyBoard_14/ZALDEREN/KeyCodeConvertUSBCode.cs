@@ -247,8 +247,9 @@ namespace USBHandleKeyBoard_14.ZALDEREN
             }
             if (a == '}')
             {
-                // '}' (125) - 77 = 48, the ']' key. Unlike '{', no Shift flag is added here.
+                // '}' (125) - 77 = 48, the ']' key, shifted.
                 b = (byte)(a - 77);
+                b += (byte)(128);
                 return b;
             }
             if (a == ']')
