@@ -49,6 +49,7 @@ namespace USBHandleKeyBoard
             text.Location = new Point(12, 12);
             text.Size = new Size(496, 290);
             text.Text = english ? englishText : chineseText;
+            text.TabIndex = 1;
             Controls.Add(text);
 
             Button close = new Button();
@@ -56,6 +57,7 @@ namespace USBHandleKeyBoard
             close.Location = new Point(418, 314);
             close.Size = new Size(90, 30);
             close.Text = english ? "Close" : "关闭";
+            close.TabIndex = 0;
             close.Click += new EventHandler(close_Click);
             Controls.Add(close);
         }
