@@ -4835,6 +4835,9 @@ namespace USBHandleKeyBoard_14.ZALDEREN
                 // Spaces in the middle stay.
                 keymodel.Keystring = strtempString1.Trim();
                 tempStrings = strtempString1.Trim();
+                // lpByte now holds the last further report, whose characters the kinds below
+                // would read as a kind of their own.
+                return tempStrings;
             }
             //Video
             if (lpByte[2] == 0x07)
