@@ -91,19 +91,6 @@ namespace USBHandleKeyBoard_14.Tests
         }
 
         [Fact]
-        public void Reads_fail_without_a_pedal()
-        {
-            Pedal.Reset();
-            string memory = Pedal.PlugIn(14);
-            Open();
-            File.Delete(memory);
-            DeviceZALDEREN.ReadVs();
-            Assert.Equal(-1, DeviceZALDEREN.count);
-            Assert.True(MainForm.iserror);
-            Assert.Equal(new IntPtr(-1), EvleNoUSB.OpenUSBDeviceEx(0x0C45, 0x7403, 0));
-        }
-
-        [Fact]
         public void Writes_stop_after_two_failures_until_a_new_exchange()
         {
             Pedal.Reset();

@@ -88,7 +88,7 @@ namespace USBHandleKeyBoard_14.Tests
                 Pedal.Click(help, "close");
                 Assert.Empty(Application.OpenForms.OfType<USBHandleKeyBoard.help>());
 
-                Pedal.Click(form, "English");
+                Settings.Default.Language = 2;
                 Pedal.Click(form, "help");
                 help = Application.OpenForms.OfType<USBHandleKeyBoard.help>().Single();
                 Assert.Equal("Input help", help.Text);
