@@ -53,7 +53,6 @@ namespace USBHandleKeyBoard_14.ZALDEREN
         {
             // A new exchange with a freshly opened pedal starts clean.
             EvleNoUSB.isError = 0;
-            EvleNoUSB.flag = false;
             byte[] reply = new byte[MainForm.dwBytesToRead];
             if (Send(ReadVersionCommand) && Receive(reply) && reply[1] == ReadVersionCommand)
             {
