@@ -28,32 +28,28 @@ namespace USBHandleKeyBoard_14
             question.Text = english ? "Which model is this 3-key pedal?" : "请选择这个三键设备的型号：";
             Controls.Add(question);
 
-            Button fs1 = new Button();
-            fs1.Name = "FS1";
-            fs1.Location = new Point(12, 50);
-            fs1.Size = new Size(140, 40);
-            fs1.Text = english ? "FS1 (one pedal)" : "FS1（单踏板）";
-            fs1.Click += new EventHandler(FS1_Click);
-            Controls.Add(fs1);
-
-            Button fs3 = new Button();
-            fs3.Name = "FS3";
-            fs3.Location = new Point(168, 50);
-            fs3.Size = new Size(140, 40);
-            fs3.Text = english ? "FS3 (three pedals)" : "FS3（三踏板）";
-            fs3.Click += new EventHandler(FS3_Click);
-            Controls.Add(fs3);
+            AddModel(1, 12, english ? "FS1 (one pedal)" : "FS1（单踏板）");
+            AddModel(3, 168, english ? "FS3 (three pedals)" : "FS3（三踏板）");
         }
 
-        private void FS1_Click(object sender, EventArgs e)
+        /// <summary>
+        /// A button that answers FS1 or FS3.
+        /// </summary>
+        private void AddModel(int type, int x, string text)
         {
-            MainForm.FStype = 1;
-            Close();
+            Button model = new Button();
+            model.Name = "FS" + type;
+            model.Tag = type;
+            model.Location = new Point(x, 50);
+            model.Size = new Size(140, 40);
+            model.Text = text;
+            model.Click += new EventHandler(Model_Click);
+            Controls.Add(model);
         }
 
-        private void FS3_Click(object sender, EventArgs e)
+        private void Model_Click(object sender, EventArgs e)
         {
-            MainForm.FStype = 3;
+            MainForm.FStype = (int)((Button)sender).Tag;
             Close();
         }
     }
