@@ -44,6 +44,12 @@ namespace USBHandleKeyBoard_14.Tests
             string memory = Pedal.PlugIn(14);
             using (MainForm form = Pedal.Start())
             {
+                // A mouse move, kept when the next key is selected.
+                Select(form, 5);
+                Pedal.Click(form, "radioButton3");
+                Type(form, "txtx", "-10000");
+                Type(form, "txty", "-25");
+                Type(form, "txtw", "3");
                 // A plain key, long press.
                 Press(Select(form, 1), Keys.F5);
                 Pedal.Click(form, "rdochang");
@@ -61,12 +67,6 @@ namespace USBHandleKeyBoard_14.Tests
                 Pedal.Click(form, "radioButton2");
                 four.Text = "Foot!";
                 Press(four, Keys.OemMinus);
-                // A mouse move.
-                Select(form, 5);
-                Pedal.Click(form, "radioButton3");
-                Type(form, "txtx", "100");
-                Type(form, "txty", "-25");
-                Type(form, "txtw", "3");
 
                 Assert.Equal(new[] { "设置成功!" }, Pedal.Answering(() => Pedal.Click(form, "button1")));
             }
@@ -74,13 +74,13 @@ namespace USBHandleKeyBoard_14.Tests
             Assert.Equal("key2=00 81 01 05 00 00 00 00", KeyLine(memory, 2));
             Assert.Equal("key3=00 02 00 00 02 00 00 00", KeyLine(memory, 3));
             Assert.Equal("key4=07 04 89 12 12 17 9E 00", KeyLine(memory, 4));
-            Assert.Equal("key5=00 05 00 64 FF E7 00 03", KeyLine(memory, 5));
+            Assert.Equal("key5=00 05 D8 F0 FF E7 00 03", KeyLine(memory, 5));
 
             Pedal.Reset();
             Environment.SetEnvironmentVariable("PEDAL_FILE", memory);
             using (MainForm form = Pedal.Start())
             {
-                string[] shown = { "F5", "LCtrl+b", "mouseright", "Foot!", "X:100 Y:-25 W:3", "F5", "g" };
+                string[] shown = { "F5", "LCtrl+b", "mouseright", "Foot!", "X:-10000 Y:-25 W:3", "F5", "g" };
                 for (int key = 1; key <= shown.Length; key++)
                     Assert.Equal(shown[key - 1], Pedal.Find<TextBox>(form, "txtkey" + key).Text);
                 Select(form, 1);

@@ -202,9 +202,9 @@ namespace USBHandleKeyBoard_14
             //文本框获取焦点时候加载当前文本框值
             try
             {
-                // isget makes the next TextChanged on txtx, txty or txtw return early, so filling
-                // those boxes from the model below does not write back into it. The first such
-                // event clears the flag.
+                // While isget is set, TextChanged on txtx, txty and txtw returns early, so filling
+                // those boxes from the model below does not write back into a model. The finally
+                // block clears it.
                 isget = true;
                 TextBox txt = (TextBox)sender;
                 KeyModel cc = (KeyModel)txt.Tag;
@@ -335,6 +335,10 @@ namespace USBHandleKeyBoard_14
             {
                 MessageBox.Show(ex.Message.ToString());
             }
+            finally
+            {
+                isget = false;
+            }
         }
         /// <summary>
         /// 推动焦点。切换当前焦点文本框。 分为2套ui
@@ -462,6 +466,10 @@ namespace USBHandleKeyBoard_14
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message.ToString());
+            }
+            finally
+            {
+                isget = false;
             }
         }
 
@@ -640,6 +648,10 @@ namespace USBHandleKeyBoard_14
             {
                 MessageBox.Show(ex.Message.ToString());
             }
+            finally
+            {
+                isget = false;
+            }
         }
 
         /// <summary>
@@ -761,6 +773,10 @@ namespace USBHandleKeyBoard_14
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message.ToString());
+            }
+            finally
+            {
+                isget = false;
             }
         }
 
@@ -889,6 +905,10 @@ namespace USBHandleKeyBoard_14
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message.ToString());
+            }
+            finally
+            {
+                isget = false;
             }
         }
 
@@ -2761,11 +2781,9 @@ namespace USBHandleKeyBoard_14
                     }
                 }
             }
-            // The flag set by a focus handler swallows the first change caused by loading the
-            // values.
+            // A focus handler sets the flag while it loads the values into the boxes.
             if (isget)
             {
-                isget = false;
                 return;
             }
             KeyModel cc = (KeyModel)txt.Tag;

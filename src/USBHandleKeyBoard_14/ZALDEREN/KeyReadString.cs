@@ -4683,9 +4683,9 @@ namespace USBHandleKeyBoard_14.ZALDEREN
                 if (0x00 != lpByte[3] || 0x00 != lpByte[4])
                 {
                     keymodel.Mouse_x = (int)lpByte[3] * 0x100 + (int)lpByte[4];
-                    // Values above 60000 are read as negative by subtracting 65536. For example,
-                    // 0xFFFE = 65534 becomes -2. Values from 32768 to 60000 stay positive.
-                    if (keymodel.Mouse_x > 60000)
+                    // Values above 32768 are read as negative by subtracting 65536. For example,
+                    // 0xFFFE = 65534 becomes -2, and 0xD8F0 becomes -10000. 32768 stays positive.
+                    if (keymodel.Mouse_x > 32768)
                     {
                         keymodel.Mouse_x = keymodel.Mouse_x - 65536;
                     }
@@ -4699,7 +4699,7 @@ namespace USBHandleKeyBoard_14.ZALDEREN
                 if (0x00 != lpByte[5] || 0x00 != lpByte[6])
                 {
                     keymodel.Mouse_y = (int)lpByte[5] * 0x100 + (int)lpByte[6];
-                    if (keymodel.Mouse_y > 60000)
+                    if (keymodel.Mouse_y > 32768)
                     {
                         keymodel.Mouse_y = keymodel.Mouse_y - 65536;
                     }
@@ -4713,7 +4713,7 @@ namespace USBHandleKeyBoard_14.ZALDEREN
                 if (0x00 != lpByte[7] || 0x00 != lpByte[8])
                 {
                     keymodel.Wheel = (int)lpByte[7] * 0x100 + (int)lpByte[8];
-                    if (keymodel.Wheel > 60000)
+                    if (keymodel.Wheel > 32768)
                     {
                         keymodel.Wheel = keymodel.Wheel - 65536;
                     }
