@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
 
@@ -17,9 +18,9 @@ namespace USBHandleKeyBoard_14.Tests
             return File.ReadAllLines(memory).Single(l => l.StartsWith("key" + key + "="));
         }
 
-        private static TextBox Select(MainForm form, int key)
+        private static TextBox Select(MainForm form, int key, string boxes = "txtkey")
         {
-            TextBox box = Pedal.Find<TextBox>(form, "txtkey" + key);
+            TextBox box = Pedal.Find<TextBox>(form, boxes + key);
             box.Focus();
             Application.DoEvents();
             return box;
@@ -154,6 +155,35 @@ namespace USBHandleKeyBoard_14.Tests
                     Assert.Equal(defaults[key - 1].ToString(), Pedal.Find<TextBox>(form, "txtkey" + key).Text);
                 Assert.Equal("key4=00 81 00 07 00 00 00 00", KeyLine(memory, 4));
             }
+        }
+
+        [Fact]
+        public void The_mode_checkboxes_change_the_selected_key_of_a_4_key_pedal()
+        {
+            Pedal.Reset();
+            string memory = Pedal.PlugIn(4);
+            using (MainForm form = Pedal.Start())
+            {
+                TextBox one = Select(form, 1, "txtHK4Key");
+                Pedal.Click(form, "ckbstring");
+                Assert.Equal(Color.SkyBlue, one.BackColor);
+                one.Text = "Hi";
+                Press(one, Keys.I);
+                TextBox two = Select(form, 2, "txtHK4Key");
+                Pedal.Click(form, "ckbKeyandMouse");
+                Assert.Equal(Color.LightGreen, two.BackColor);
+                Pedal.Click(form, "ckbKeyandMouse");
+                Assert.Equal(Color.SkyBlue, two.BackColor);
+                Pedal.Click(form, "ckbKeyandMouse");
+                Select(form, 3, "txtHK4Key");
+                Pedal.Click(form, "checkBox1");
+                Pedal.Click(form, "checkBox1");
+
+                Assert.Equal(new[] { "设置成功!" }, Pedal.Answering(() => Pedal.Click(form, "button1")));
+            }
+            Assert.Equal("key1=04 04 8B 0C 00 00 00 00", KeyLine(memory, 1));
+            Assert.Equal("key2=00 81 00 05 00 00 00 00", KeyLine(memory, 2));
+            Assert.Equal("key3=00 05 00 00 00 00 00 00", KeyLine(memory, 3));
         }
 
         [Fact]

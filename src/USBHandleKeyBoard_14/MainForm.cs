@@ -1527,6 +1527,11 @@ namespace USBHandleKeyBoard_14
                 keyVName = "txthandle" + keyindex;
                 txt = GetTextByName(keyVName);
             }
+            else if (DeviceZALDEREN.count == 4)
+            {
+                keyVName = "txtHK4Key" + keyindex;
+                txt = GetTextBoxByPanelHK4(keyVName);
+            }
             else if (DeviceZALDEREN.count == 3)
             {
                 if (FStype == 1)
@@ -1549,7 +1554,7 @@ namespace USBHandleKeyBoard_14
                     }
                 }
             }
-            // txt is chosen only for 14-, 6- and 3-key devices; the Tag must hold a KeyModel.
+            // txt is chosen for 14-, 6-, 4- and 3-key devices; the Tag must hold a KeyModel.
             KeyModel cc = (KeyModel)txt.Tag;
 
             // The string mode excludes modifiers and mouse values: checkboxes and movement boxes
@@ -1596,6 +1601,11 @@ namespace USBHandleKeyBoard_14
             {
                 keyVName = "txthandle" + keyindex;
                 txt = GetTextByName(keyVName);
+            }
+            else if (DeviceZALDEREN.count == 4)
+            {
+                keyVName = "txtHK4Key" + keyindex;
+                txt = GetTextBoxByPanelHK4(keyVName);
             }
             else if (DeviceZALDEREN.count == 3)
             {
@@ -3294,6 +3304,11 @@ namespace USBHandleKeyBoard_14
             {
                 keyVName = "txthandle" + keyindex;
                 txt = GetTextByName(keyVName);
+            }
+            else if (DeviceZALDEREN.count == 4)
+            {
+                keyVName = "txtHK4Key" + keyindex;
+                txt = GetTextBoxByPanelHK4(keyVName);
             }
             else if (DeviceZALDEREN.count == 3)
             {
