@@ -143,7 +143,7 @@ namespace USBHandleKeyBoard_14.Tests
         }
 
         [Fact]
-        public void Initialize_sets_a_to_g_then_1_to_7()
+        public void Initialize_sets_a_to_g_then_1_to_7_and_a_later_edit_is_saved()
         {
             Pedal.Reset();
             string memory = Pedal.PlugIn(14);
@@ -154,6 +154,10 @@ namespace USBHandleKeyBoard_14.Tests
                 for (int key = 1; key <= 14; key++)
                     Assert.Equal(defaults[key - 1].ToString(), Pedal.Find<TextBox>(form, "txtkey" + key).Text);
                 Assert.Equal("key4=00 81 00 07 00 00 00 00", KeyLine(memory, 4));
+
+                Press(Select(form, 1), Keys.F5);
+                Assert.Equal(new[] { "设置成功!" }, Pedal.Answering(() => Pedal.Click(form, "button1")));
+                Assert.Equal("key1=00 81 00 3E 00 00 00 00", KeyLine(memory, 1));
             }
         }
 

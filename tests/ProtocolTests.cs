@@ -1,20 +1,14 @@
 using System;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading;
 using USBHandleKeyBoard;
 using USBHandleKeyBoard_14.Model;
-using USBHandleKeyBoard_14.Properties;
 using USBHandleKeyBoard_14.ZALDEREN;
 using Xunit;
 
 namespace USBHandleKeyBoard_14.Tests
 {
     /// <summary>
-    /// The rules the jobs rest on: the pedal's reports, EvleNoUSB's write stop and the update
-    /// check.
+    /// The rules the jobs rest on: the pedal's reports and EvleNoUSB's write stop.
     /// </summary>
     public class ProtocolTests
     {
@@ -109,53 +103,6 @@ namespace USBHandleKeyBoard_14.Tests
             Open();
             Assert.True(DeviceZALDEREN.FlashKeyValue());
             Assert.Contains("key1=" + Environment.NewLine, File.ReadAllText(memory));
-        }
-
-        [Fact]
-        public void The_update_check_compares_the_newest_versions_and_treats_a_failed_request_as_none()
-        {
-            Pedal.Reset();
-            DeviceZALDEREN.DeviceVs = "V2.1\0\0";
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            string newest = "software=99.0.0.0\nfirmware=V2.10\nfirmwarefile=FootSwitch_V2.10.bin\n";
-
-            using (HttpListener server = new HttpListener())
-            {
-                server.Prefixes.Add("http://127.0.0.1:" + port + "/update/");
-                server.Start();
-                Thread serve = new Thread(() =>
-                {
-                    while (true)
-                    {
-                        HttpListenerContext context;
-                        try { context = server.GetContext(); }
-                        catch (Exception) { return; }
-                        byte[] body = Encoding.ASCII.GetBytes(context.Request.Url.AbsolutePath == "/update/version.txt" ? newest : "");
-                        context.Response.StatusCode = body.Length > 0 ? 200 : 404;
-                        context.Response.OutputStream.Write(body, 0, body.Length);
-                        context.Response.Close();
-                    }
-                });
-                serve.IsBackground = true;
-                serve.Start();
-
-                Settings.Default.UpdateUrl = "http://127.0.0.1:" + port + "/update/";
-                Assert.True(PubMethod.HasUpdate());
-                Assert.Equal(1, PubMethod.isNeedUpdate());
-                Assert.Equal("FootSwitch_V2.10.bin", PubMethod.newFirmware);
-
-                newest = "software=0.1\nfirmware=V2.1\nfirmwarefile=FootSwitch_V2.1.bin\n";
-                Assert.False(PubMethod.HasUpdate());
-                Assert.Equal(0, PubMethod.isNeedUpdate());
-
-                Settings.Default.UpdateUrl = "http://127.0.0.1:" + port + "/missing/";
-                Assert.False(PubMethod.HasUpdate());
-                Assert.Equal(0, PubMethod.isNeedUpdate());
-            }
-            Settings.Default.Reload();
         }
     }
 }

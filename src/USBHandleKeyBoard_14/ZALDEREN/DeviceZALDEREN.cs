@@ -7,9 +7,10 @@ using USBHandleKeyBoard_14.Model;
 namespace USBHandleKeyBoard_14.ZALDEREN
 {
     /// <summary>
-    /// The pedal's protocol: reads its version and key settings and writes new settings, through
-    /// EvleNoUSB with the handle and report lengths that MainForm.OpenDevice found. A report is
-    /// byte 0 (report id) and bytes 1..8; byte 1 of a command report names the command.
+    /// Reads the pedal's version and key settings and writes new settings, through EvleNoUSB with
+    /// the handle and report lengths that MainForm.OpenDevice found. A report is byte 0 (report
+    /// id) and bytes 1..8; byte 1 of a command report names the command. This program defines
+    /// the commands A0 to A3 itself, and the stand-in pedal in stubs/ answers them.
     /// </summary>
     public class DeviceZALDEREN
     {
