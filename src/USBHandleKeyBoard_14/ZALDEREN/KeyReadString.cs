@@ -1111,22 +1111,22 @@ namespace USBHandleKeyBoard_14.ZALDEREN
             {
                 if ((0x00 != lpByte[4]) || (0x00 != lpByte[5]))
                 {
-                    reval = "LShift+LAlt+LWin+RShift+";
+                    reval = "LShift+LAlt+LWin+RWin+";
                 }
                 else
                 {
-                    reval = "LShift+LAlt+LWin+RShift";
+                    reval = "LShift+LAlt+LWin+RWin";
                 }
             }
             else if (0x8f == lpByte[3])
             {
                 if ((0x00 != lpByte[4]) || (0x00 != lpByte[5]))
                 {
-                    reval = "LCtrl+LShift+LAlt+LWin+RShift+";
+                    reval = "LCtrl+LShift+LAlt+LWin+RWin+";
                 }
                 else
                 {
-                    reval = "LCtrl+LShift+LAlt+LWin+RShift";
+                    reval = "LCtrl+LShift+LAlt+LWin+RWin";
                 }
             }
             else if (0x10 == lpByte[3])
@@ -2708,22 +2708,22 @@ namespace USBHandleKeyBoard_14.ZALDEREN
             {
                 if ((0x00 != lpByte[4]) || (0x00 != lpByte[5]))
                 {
-                    reval = "LCtrl+RCtrl+RShift+RShift+";
+                    reval = "LCtrl+LAlt+LWin+RShift+";
                 }
                 else
                 {
-                    reval = "LCtrl+RCtrl+RShift+RShift";
+                    reval = "LCtrl+LAlt+LWin+RShift";
                 }
             }
             else if (0x4d == lpByte[3])
             {
                 if ((0x00 != lpByte[4]) || (0x00 != lpByte[5]))
                 {
-                    reval = "LCtrl+LShift+LWin+RAlt+";
+                    reval = "LCtrl+LAlt+LWin+RAlt+";
                 }
                 else
                 {
-                    reval = "LCtrl+LShift+LWin+RAlt";
+                    reval = "LCtrl+LAlt+LWin+RAlt";
                 }
             }
             else if (0x3d == lpByte[3])
@@ -3919,7 +3919,7 @@ namespace USBHandleKeyBoard_14.ZALDEREN
                 }
                 else if (0x10 == lpByte[3])
                 {
-                    Func = "LCtrl+LCtrl";
+                    Func = "RCtrl";
                 }
                 // With a modifier, the result is "<mod>+<key>", or just "<mod>" when the key is
                 // unknown. Without a modifier, Func_code keeps its previous value.
