@@ -55,8 +55,10 @@ namespace USBHandleKeyBoard_14.ZALDEREN
             else if (KeyNumber == 191) return (byte)(56);
             else if (KeyNumber == 192) return (byte)(53);
             else if (KeyNumber == 93) return (byte)(101);
+            // Ctrl and Shift alone give their left modifier bits, 1 and 2, which no key usage
+            // takes.
             else if (KeyNumber == 17) return (byte)(1);
-            else if (KeyNumber == 16) return (byte)(16);
+            else if (KeyNumber == 16) return (byte)(2);
             else if (KeyNumber == 96) return (byte)(98);
             else if (KeyNumber >= 97 && KeyNumber <= 105) return (byte)(KeyNumber - 8);
             else return 0;
@@ -115,7 +117,7 @@ namespace USBHandleKeyBoard_14.ZALDEREN
             else if (KeyNumber == 53) return (byte)(192);
             else if (KeyNumber == 101) return (byte)(93);
             else if (KeyNumber == 1) return (byte)(17);
-            else if (KeyNumber == 16) return (byte)(16);
+            else if (KeyNumber == 2) return (byte)(16);
             else if (KeyNumber == 98) return (byte)(96);
             else if (KeyNumber >= 89 && KeyNumber <= 97) return (byte)(KeyNumber + 8);
             else return 0;
