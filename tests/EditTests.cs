@@ -50,6 +50,9 @@ namespace USBHandleKeyBoard_14.Tests
                 Pedal.Click(form, "radioButton3");
                 Type(form, "txtx", "-10000");
                 Type(form, "txty", "-25");
+                // Too many digits for an int are cleared like any number out of range.
+                Pedal.Find<TextBox>(form, "txtw").Text = "99999999999";
+                Assert.Equal("", Pedal.Find<TextBox>(form, "txtw").Text);
                 Type(form, "txtw", "3");
                 // A plain key, long press.
                 Press(Select(form, 1), Keys.F5);
@@ -68,6 +71,8 @@ namespace USBHandleKeyBoard_14.Tests
                 Pedal.Click(form, "radioButton2");
                 four.Text = "Foot!";
                 Press(four, Keys.OemMinus);
+                // A lone Shift is not taken for M.
+                Press(Select(form, 8), Keys.ShiftKey);
 
                 Assert.Equal(new[] { "设置成功!" }, Pedal.Answering(() => Pedal.Click(form, "button1")));
             }
@@ -76,6 +81,7 @@ namespace USBHandleKeyBoard_14.Tests
             Assert.Equal("key3=00 02 00 00 02 00 00 00", KeyLine(memory, 3));
             Assert.Equal("key4=07 04 89 12 12 17 9E 00", KeyLine(memory, 4));
             Assert.Equal("key5=00 05 D8 F0 FF E7 00 03", KeyLine(memory, 5));
+            Assert.Equal("key8=00 81 00 02 00 00 00 00", KeyLine(memory, 8));
 
             Pedal.Reset();
             Environment.SetEnvironmentVariable("PEDAL_FILE", memory);

@@ -1172,7 +1172,7 @@ namespace USBHandleKeyBoard_14
                 {
                     if (Settings.Default.Language == 2)
                     {
-                        label28.Text = "";
+                        label28.Text = "The device has encountered a problem, unplug the device after the original equipment key to normal use.";
                     }
                     else
                     {
@@ -1453,7 +1453,7 @@ namespace USBHandleKeyBoard_14
             {
                 if (Settings.Default.Language == 2)
                 {
-                    label28.Text = "";
+                    label28.Text = "The device has encountered a problem, unplug the device after the original equipment key to normal use.";
                 }
                 else
                 {
@@ -2629,7 +2629,7 @@ namespace USBHandleKeyBoard_14
                         {
                             if (Settings.Default.Language == 2)
                             {
-                                label28.Text = "";
+                                label28.Text = "The device has encountered a problem, unplug the device after the original equipment key to normal use.";
                             }
                             else
                             {
@@ -2674,7 +2674,7 @@ namespace USBHandleKeyBoard_14
                             count = 1;
                             if (Settings.Default.Language == 2)
                             {
-                                label28.Text = "";
+                                label28.Text = "Unplug the device, and again into the device and click initialize.";
                             }
                             else
                             {
@@ -2715,7 +2715,8 @@ namespace USBHandleKeyBoard_14
                 {
                     return;
                 }
-                int cc = Convert.ToInt32(x_one.Text);
+                // Digits too many for an int leave cc at 0, so they are cleared too.
+                int.TryParse(x_one.Text, out int cc);
                 if (1 <= cc && cc <= 32768)
                 {
 
@@ -2890,6 +2891,9 @@ namespace USBHandleKeyBoard_14
             else if (DeviceZALDEREN.count == 4)
             {
                 txt_name = "txtHK4Key" + keyindex;
+                txt = GetTextBoxByPanelHK4(txt_name);
+
+                txt.BackColor = Color.White;
 
                 if (keyindex == 1)
                 {
