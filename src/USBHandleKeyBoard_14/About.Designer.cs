@@ -69,7 +69,7 @@ namespace USBHandleKeyBoard_14
 			panel1.Controls.Add(label2);
 			panel1.Controls.Add(firmVersion);
 			panel1.Controls.Add(softVersion);
-			Location = new Point(2, 35);
+			panel1.Location = new Point(2, 35);
 			panel1.Name = "panel1";
 			panel1.Size = new Size(404, 245);
 			panel1.TabIndex = 0;

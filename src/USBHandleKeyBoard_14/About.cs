@@ -128,13 +128,20 @@ namespace USBHandleKeyBoard_14
 			{
 				return;
 			}
+			// The handlers are removed first, so a second download in this window runs each once.
+			downWebClient.DownloadProgressChanged -= webClient_DownloadProgressChanged;
 			downWebClient.DownloadProgressChanged += webClient_DownloadProgressChanged;
+			downWebClient.DownloadFileCompleted -= webClient_DownloadFileCompleted;
 			downWebClient.DownloadFileCompleted += webClient_DownloadFileCompleted;
 			downWebClient.DownloadFileAsync(new Uri(Properties.Settings.Default.UpdateUrl + filename), target);
 		}
 
 		private void webClient_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
 		{
+			if (e.Cancelled || e.Error != null)
+			{
+				return;
+			}
 			upfirewarework.RunWorkerAsync();
 		}
 
